@@ -17,12 +17,12 @@ namespace GALREVAN.ZalroLio.ETLBusiness.ETLStatistics
         {
             // Any day or time in thang is dropped and the first of that month is sent as
             // yyyy-MM-dd text, e.g. 2015-01-17 14:30 becomes "2015-01-01".
-            var paramConvert = new DateTime(thang.Year, thang.Month, 1).ToString("yyyy-MM-dd");
+            var firstDayOfMonth = new DateTime(thang.Year, thang.Month, 1).ToString("yyyy-MM-dd");
             string commandText = "EXEC sp_Insert_ETLTongHopCuoc_012015 @Thang = {0}";
 
             // The {0} placeholder makes EF Core pass the string as a database parameter, not
             // spliced into the SQL.
-            await _zalroLioDbContext.Database.ExecuteSqlRawAsync(commandText, paramConvert);
+            await _zalroLioDbContext.Database.ExecuteSqlRawAsync(commandText, firstDayOfMonth);
         }
     }
 }
